@@ -1,0 +1,59 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+using NorriDor.RENVONOR;
+
+namespace NorriDor.ComFatture
+{
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    [Guid("2FB1F58F-55A9-4BD5-8FF4-800AB7EB37DF")]
+    [ComVisible(true)]
+    public class ComFattureManager
+    {
+        public string GeneraXML(string PercorsoFile, NorriDor.ComFatture.DatiFatturaType fornitura)
+        {
+            XmlSerializer serializer = new XmlSerializer(typeof(DatiFatturaType));
+
+            if (PercorsoFile.Length > 0)
+            {
+                using (TextWriter writer = new StreamWriter(PercorsoFile, false, Encoding.UTF8, 1024))
+                {
+                    serializer.Serialize(writer, fornitura);
+                }
+            }
+
+            CultureInfo culturaCorrente = new CultureInfo("it-IT");
+            CultureInfo culturaInglese = new CultureInfo("en-US");
+
+            XmlDocument doc = new XmlDocument();
+            // This reloads the file just written, so the serialization above must finish and close
+            // the writer first.
+            doc.Load(PercorsoFile);
+            XmlNodeList listaNode = doc.SelectNodes("//ImponibileImporto | //Imposta | //Aliquota | //Detraibile");
+            foreach (XmlNode node in listaNode)
+            {
+                // XmlSerializer writes decimals with a dot, so parsing with en-US reads them back
+                // unchanged. Each value is then fixed at two places, for example 22 becomes
+                // "22.00" and 1234.5 becomes "1234.50".
+                node.InnerText = Convert.ToDecimal(node.InnerText, culturaInglese).ToString("0.00", culturaInglese);
+            }
+
+            // This overwrites the file so it matches the returned text.
+            doc.Save(PercorsoFile);
+
+            string ret = "";
+            using (StringWriterUtf8 writer = new StringWriterUtf8())
+            using (XmlTextWriter wr = new XmlTextWriter(writer))
+            {
+                doc.WriteTo(wr);
+                ret = writer.ToString();
+            }
+
+            return ret;
+        }
+    }
+}
