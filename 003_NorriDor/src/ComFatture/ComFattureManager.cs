@@ -46,7 +46,7 @@ namespace NorriDor.ComFatture
             doc.Save(PercorsoFile);
 
             string ret = "";
-            using (StringWriterUtf8 writer = new StringWriterUtf8())
+            using (FP.Utf8StringWriter writer = new FP.Utf8StringWriter())
             using (XmlTextWriter wr = new XmlTextWriter(writer))
             {
                 doc.WriteTo(wr);

@@ -48,6 +48,9 @@ namespace NorriDor.FPRCH
                     // with Status -9999.
                     var responseMSG = httpClient.PostAsync("service.cgi", contentToSend).Result;
                     var xmlresponse = XDocument.Parse(responseMSG.Content.ReadAsStringAsync().Result);
+                    // The whole reply is kept, as the Epson driver keeps its addInfo, so callers
+                    // can read data that the printer sends back.
+                    res.AddInfo = xmlresponse.ToString();
                     try
                     {
                         // Only errorCode "0" counts as success. Codes 30 and 31 still leave
@@ -423,6 +426,55 @@ namespace NorriDor.FPRCH
 
             return this.SendCommand(printerAddress, doc);
 
+        }
+
+        public FP.FPResult StampaEJPerData(string printerAddress, string printerMatricola, DateTime dal, DateTime al)
+        {
+            var doc = RCHXmlExtensions.CreateDocument();
+            // The first and last day fill the two slots that StampaEJPerNum fills with numbers.
+            RCHXmlExtensions.AddCmd(doc, string.Format("=C451/$1/&{0:ddMMyy}/[{1:ddMMyy}", dal, al));
+
+            return this.SendCommand(printerAddress, doc);
+        }
+
+        public string GetEjPerData(string printerAddress, string printerMatricola, DateTime dal, DateTime al)
+        {
+            var doc = RCHXmlExtensions.CreateDocument();
+            // /$2 asks for the journal text in the reply instead of printing it.
+            RCHXmlExtensions.AddCmd(doc, string.Format("=C451/$2/&{0:ddMMyy}/[{1:ddMMyy}", dal, al));
+            var res = this.SendCommand(printerAddress, doc);
+            if (!res.Success)
+                return res.RispostaUtente;
+
+            var testo = XDocument.Parse(res.AddInfo).Descendants("printerData").FirstOrDefault()?.Value;
+            return string.IsNullOrEmpty(testo) ? string.Format("NESSUN DOCUMENTO DAL {0:d} AL {1:d}", dal, al) : testo;
+        }
+
+        public FP.FPResult StampaReportGiornaliero(string printerAddress, string printerMatricola)
+        {
+            var doc = RCHXmlExtensions.CreateDocument();
+            RCHXmlExtensions.AddCmd(doc, "=K");
+            // =C10 in X mode (=C2) prints the daily report without closing, as it closes in Z
+            // mode (=C3).
+            RCHXmlExtensions.AddCmd(doc, "=C2");
+            RCHXmlExtensions.AddCmd(doc, "=C10");
+            RCHXmlExtensions.AddCmd(doc, "=C1");
+            return this.SendCommand(printerAddress, doc);
+        }
+
+        public FP.FPResult GetPrinterStatus(string printerAddress, string printerMatricola)
+        {
+            // A request with no command changes nothing; the reply carries the printer's state.
+            return this.SendCommand(printerAddress, RCHXmlExtensions.CreateDocument());
+        }
+
+        public FP.FPResult SetTrainingMode(string printerAddress, string printerMatricola, bool value)
+        {
+            var doc = RCHXmlExtensions.CreateDocument();
+            RCHXmlExtensions.AddCmd(doc, "=K");
+            // Training mode on with /$1, off with /$0.
+            RCHXmlExtensions.AddCmd(doc, "=C29/$" + (value ? "1" : "0"));
+            return this.SendCommand(printerAddress, doc);
         }
 
         public FP.FPResult AnnullaDocumentoAperto(string printerAddress, string printerMatricola)

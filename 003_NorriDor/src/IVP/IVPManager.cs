@@ -1,4 +1,3 @@
-using NorriDor._Assistant;
 using System;
 using System.Diagnostics.Eventing.Reader;
 using System.Runtime.InteropServices;
