@@ -1,0 +1,8 @@
+// TEMPORARY placeholder: its owner replaces this whole file.
+namespace StandIns
+{
+    public class MapsServer
+    {
+        public static void Run(string[] args) { throw new System.NotImplementedException(); }
+    }
+}
