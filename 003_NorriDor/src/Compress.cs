@@ -17,9 +17,9 @@ namespace NorriDor
 
             fastZip.CreateEmptyDirectories = true;
 
-            // Recurse is not passed on: the archive always takes subfolders. A null Filter adds
-            // every file, and empty folders are still written as entries.
-            fastZip.CreateZip(FileOut, Path, true, Filter);
+            // Recurse is passed on: false archives only the files directly in Path. A null Filter
+            // adds every file, and empty folders are still written as entries.
+            fastZip.CreateZip(FileOut, Path, Recurse, Filter);
         }
 
         public void UncompressDir(String ZipFile, String TargetDir)
