@@ -30,9 +30,12 @@ namespace NorriDor.ComFatture
             CultureInfo culturaInglese = new CultureInfo("en-US");
 
             XmlDocument doc = new XmlDocument();
-            // This reloads the file just written, so the serialization above must finish and close
-            // the writer first.
-            doc.Load(PercorsoFile);
+            // Serialized again in memory, so an empty path (no file written) gives the same XML.
+            using (FP.Utf8StringWriter xml = new FP.Utf8StringWriter())
+            {
+                serializer.Serialize(xml, fornitura);
+                doc.LoadXml(xml.ToString());
+            }
             XmlNodeList listaNode = doc.SelectNodes("//ImponibileImporto | //Imposta | //Aliquota | //Detraibile");
             foreach (XmlNode node in listaNode)
             {
@@ -43,7 +46,10 @@ namespace NorriDor.ComFatture
             }
 
             // This overwrites the file so it matches the returned text.
-            doc.Save(PercorsoFile);
+            if (PercorsoFile.Length > 0)
+            {
+                doc.Save(PercorsoFile);
+            }
 
             string ret = "";
             using (FP.Utf8StringWriter writer = new FP.Utf8StringWriter())
