@@ -113,7 +113,7 @@ namespace Enterprise.Tests
         // The first branch is taken for 6 price decimals with the other counts at 2, the second one otherwise.
         [Theory]
         [InlineData(2, 6, "12.345678", "2.00", "12.345678")]
-        [InlineData(3, 4, "12.5", "2.000", "12.5000")]
+        [InlineData(3, 4, "12.345678", "2.000", "12.3457")]
         public void GeneraXML_ScriveLaFatturaConIDecimaliChiesti(int decQuantita, int decPrezzi, string prezzo, string quantita, string prezzoScritto)
         {
             var fattura = Fattura(decimal.Parse(prezzo, System.Globalization.CultureInfo.InvariantCulture));

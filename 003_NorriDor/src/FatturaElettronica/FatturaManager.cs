@@ -115,7 +115,7 @@ namespace NorriDor.FatturaElettronica
                         element.InnerText = v.ToString(numFormat, cInvariant);
                     }
 
-                    xpathString = "//PesoLordo | //PesoNetto | //PrezzoUnitario | //PrezzoTotale | //RiferimentoNumero | //Arrotondamento";
+                    xpathString = "//PesoLordo | //PesoNetto | //RiferimentoNumero | //Arrotondamento";
                     numFormat = "#0.";
                     for (int i = 0; i < decPeso; i++)
                         numFormat += "0";
