@@ -344,7 +344,17 @@ namespace NorriDor.FPEpson
 
         public FPResult SetTrainingMode(string printerAddress, string printerMatricola, bool value)
         {
-            throw new NotImplementedException();
+            // directIO 4014 switches training mode: operator "01", then 1 to enter it or 0 to leave it.
+            var xmlCommand = generaSoapEnvelope();
+            xmlCommand.Descendants(_ns + "Body").First().Add(
+                new XElement("printerCommand",
+                    new XElement("directIO",
+                        new XAttribute("command", "4014"),
+                        new XAttribute("data", "01" + (value ? "1" : "0"))
+                        )
+                    )
+                );
+            return sendCommand(printerAddress, xmlCommand);
         }
 
         public FPResult DisplayText(string printerAddress, string printerMatricola, string riga1, string riga2)
