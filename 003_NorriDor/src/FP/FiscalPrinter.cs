@@ -61,7 +61,8 @@ namespace NorriDor.FP
                 foreach (var r in righe)
                 {
                     r.Descrizione = r.Descrizione.Pulisci();
-                    r.DescrizioneAggiuntiva = r.DescrizioneAggiuntiva.Pulisci();
+                    // Cleaned line by line, so the drivers still find the "\r\n" that separates its rows.
+                    r.DescrizioneAggiuntiva = r.DescrizioneAggiuntiva == null ? null : string.Join("\r\n", Array.ConvertAll(r.DescrizioneAggiuntiva.Split(new[] { "\r\n" }, StringSplitOptions.None), StringUtils.Pulisci));
                     r.DescrizioneSconto = r.DescrizioneSconto.Pulisci();
                     r.DescrizioneScontoSubtotale = r.DescrizioneScontoSubtotale.Pulisci();
                 }
