@@ -216,7 +216,7 @@ namespace NorriDor.FPRCH
                     if (rigaF.ImportoScontoSubtotale > 0)
                         RCHXmlExtensions.AddCmd(doc, string.Format("=U+/*{0}/${1}/({2})", rigaF.RepartoSconto, GetImportoString((decimal)rigaF.ImportoScontoSubtotale), rigaF.DescrizioneScontoSubtotale));
                     if (rigaF.ImportoScontoSubtotale < 0 && rigaF.ImportoScontoSubtotale < 0)
-                        RCHXmlExtensions.AddCmd(doc, string.Format("=U-/*{0}/${1}/({2})", rigaF.RepartoSconto, GetImportoString((decimal)rigaF.ImportoScontoSubtotale), rigaF.DescrizioneScontoSubtotale));
+                        RCHXmlExtensions.AddCmd(doc, string.Format("=U-/*{0}/${1}/({2})", rigaF.RepartoSconto, GetImportoString((decimal)-rigaF.ImportoScontoSubtotale), rigaF.DescrizioneScontoSubtotale));
                     // A subtotal row with no discount just prints the subtotal.
                     if (rigaF.ImportoScontoSubtotale == 0)
                         RCHXmlExtensions.AddCmd(doc, "=S");
