@@ -40,7 +40,7 @@ namespace Essendex
                     var authToken = Convert.ToBase64String(Encoding.GetEncoding("UTF-8").GetBytes("YOUR_USERNAME:YOUR_PASSWORD"));
                     client.DefaultRequestHeaders.Add("Authorization", "Basic " + authToken);
 
-                    client.BaseAddress = new Uri("https://app.esendex.it/API/v1.0/REST/");
+                    client.BaseAddress = new Uri(System.Configuration.ConfigurationManager.AppSettings["EsendexUrl"] ?? "https://app.esendex.it/API/v1.0/REST/");
 
                     var result = await client.GetStringAsync("login");
                     // The login reply is read as semicolon-separated keys, user key first and

@@ -17,7 +17,7 @@ namespace GatewayApi
             string token = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(apikey));
 
             HttpClient client = new HttpClient();
-            client.BaseAddress = new Uri("https://gatewayapi.com/rest/");
+            client.BaseAddress = new Uri(System.Configuration.ConfigurationManager.AppSettings["GatewayApiUrl"] ?? "https://gatewayapi.com/rest/");
             client.DefaultRequestHeaders.Add("Authorization", "Basic " + token);
 
 

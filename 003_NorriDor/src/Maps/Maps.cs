@@ -21,7 +21,7 @@ namespace NorriDor.Maps
 
             using (HttpClient httpClient = new HttpClient())
             {
-                httpClient.BaseAddress = new Uri("https://maps.googleapis.com/maps/api/distancematrix/");
+                httpClient.BaseAddress = new Uri(System.Configuration.ConfigurationManager.AppSettings["GoogleMapsUrl"] ?? "https://maps.googleapis.com/maps/api/distancematrix/");
                 try
                 {
                     s = httpClient.GetStringAsync("json?origins=" + s1 + "&destinations=" + s2 + "&key=" + APIKEY).Result;
