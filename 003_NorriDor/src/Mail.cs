@@ -356,10 +356,9 @@ namespace NorriDor
 
             if (e.Error != null)
             {
-                // Only fills in the error when nothing was set. Because SendResult is still "WAIT"
-                // and not empty, an error with no UserState leaves "WAIT", and the wait loop never
-                // ends.
-                if (string.IsNullOrEmpty(SendResult)) { SendResult = e.Error.Message; }
+                // Only fills in the error when no UserState text was set: SendResult is then still
+                // "WAIT" (or empty), and the error message ends the wait loop.
+                if (string.IsNullOrEmpty(SendResult) || SendResult == "WAIT") { SendResult = e.Error.Message; }
             }
             else if (!e.Cancelled)
             {
