@@ -33,7 +33,9 @@ namespace StandIns
         {
             var server = new SmtpServer(args.Length > 0 ? int.Parse(args[0]) : 2525);
             Console.WriteLine("SmtpServer in ascolto su 127.0.0.1:" + server.Porta);
-            Thread.Sleep(Timeout.Infinite);
+            for (var scritte = 0; ; Thread.Sleep(200))
+                lock (server.Ricevute)
+                    for (; scritte < server.Ricevute.Count; scritte++) Console.WriteLine(server.Ricevute[scritte]);
         }
 
         void Accetta()
@@ -131,13 +133,17 @@ namespace StandIns
             {
                 NomeFile = p.FileName, Tipo = p.ContentType.MimeType, ContentId = p.ContentId, Inline = p.ContentDisposition?.Disposition == ContentDisposition.Inline,
             }).ToArray();
-
         }
+
+        public override string ToString() => string.Format("da {0} <{1}> (utente {2}) a {3}: \"{4}\", importanza {5}, notifica a {6}\n  html: {7}\n  parti: {8}",
+            NomeMittente, Mittente, Utente, string.Join(", ", Destinatari), Oggetto, Priorita, NotificaLettura, Html?.Trim(), string.Join("; ", Parti.Select(p => p.ToString())));
     }
 
     public class ParteMail
     {
         public string NomeFile, Tipo, ContentId;
         public bool Inline;
+
+        public override string ToString() => Tipo + (NomeFile != null ? " " + NomeFile : "") + (ContentId != null ? " cid:" + ContentId : "") + (Inline ? " inline" : "");
     }
 }
