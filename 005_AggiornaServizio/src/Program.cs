@@ -136,7 +136,7 @@ namespace AggiornaServizio
                 }
             }
 
-            if(!serviziInstallati.Any() && !Directory.Exists($@"{_skiworkPath}\{_skiworkServicePath}")) {
+            if(!serviziInstallati.Any() && !File.Exists($@"{_skiworkPath}\{_skiworkServicePath}\cloudupdate.dat")) {
                 var zipDest = _skiworkPath + $@"\temp\SkiworkServiceUpdate2022.zip";
                 await DownloadFile($@"{_skiworkServicePath}/SkiworkService2022.zip", zipDest);
                 DeleteAllFiles($@"{_skiworkPath}\{_skiworkServicePath}");
