@@ -6,15 +6,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using System.Xml;
 using System.Xml.Linq;
 
 namespace StandIns
 {
-    public class EasyRentServer : IDisposable
+    public class EasyRentServer : RestStandIn
     {
         static readonly XNamespace Ns = "urn:wseasyrent:wseasyrent";
         static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
@@ -38,59 +35,22 @@ namespace StandIns
         }
 
         readonly SortedDictionary<int, Cliente> clienti = new SortedDictionary<int, Cliente>();
-        readonly HttpListener listener = new HttpListener();
         int ultimoId;
 
-        public string Url { get; }
-
         /// <summary>Starts listening on 127.0.0.1:port (0 = any free port); see Url.</summary>
-        public EasyRentServer(int port = 0)
-        {
-            if (port == 0)
-            {
-                var libera = new TcpListener(IPAddress.Loopback, 0);
-                libera.Start();
-                port = ((IPEndPoint)libera.LocalEndpoint).Port;
-                libera.Stop();
-            }
-            Url = "http://127.0.0.1:" + port + "/";
-            listener.Prefixes.Add(Url);
-            listener.Start();
-            new Thread(Ascolta) { IsBackground = true }.Start();
-        }
+        public EasyRentServer(int port = 0) : base(Loopback(port)) { }
 
-        public static void Run(string[] args)
-        {
-            using (var server = new EasyRentServer(args.Length > 0 ? int.Parse(args[0]) : 8090))
-            {
-                Console.WriteLine("EasyRent stand-in listening on " + server.Url);
-                Thread.Sleep(Timeout.Infinite);
-            }
-        }
+        public string Url => Indirizzo;
 
-        public void Dispose()
-        {
-            listener.Close();
-        }
+        public static void Run(string[] args) => Esegui(new EasyRentServer(args.Length > 0 ? int.Parse(args[0]) : 8090));
 
-        // One request at a time, so the customers need no lock.
-        void Ascolta()
-        {
-            while (true)
-            {
-                HttpListenerContext ctx;
-                try { ctx = listener.GetContext(); }
-                catch (Exception) { return; }
-                Rispondi(ctx);
-            }
-        }
-
-        void Rispondi(HttpListenerContext ctx)
+        // Requests are answered one at a time, so the customers need no lock.
+        protected override string Rispondi(HttpListenerRequest richiesta, string testo)
         {
             XElement corpo;
             try
             {
-                var op = XDocument.Load(ctx.Request.InputStream).Root.Element(Soap + "Body").Elements().First();
+                var op = XDocument.Parse(testo).Root.Element(Soap + "Body").Elements().First();
                 if (op.Name == Ns + "custinsertorupdatev2")
                     corpo = InserisciOAggiorna(op);
                 else if (op.Name == Ns + "getcustomersv3")
@@ -100,17 +60,16 @@ namespace StandIns
             }
             catch (Exception e)
             {
-                ctx.Response.StatusCode = 500;
-                corpo = new XElement(Soap + "Fault", new XElement("faultcode", "soap:Client"),
-                    new XElement("faultstring", e.Message));
+                throw new Rifiuto(500, Busta(new XElement(Soap + "Fault", new XElement("faultcode", "soap:Client"),
+                    new XElement("faultstring", e.Message))));
             }
-            var busta = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap),
-                new XAttribute(XNamespace.Xmlns + "xsi", Xsi), new XElement(Soap + "Body", corpo));
-            var dati = Encoding.UTF8.GetBytes(busta.ToString(SaveOptions.DisableFormatting));
-            ctx.Response.ContentType = "text/xml; charset=utf-8";
-            ctx.Response.ContentLength64 = dati.Length;
-            ctx.Response.OutputStream.Write(dati, 0, dati.Length);
-            ctx.Response.Close();
+            return Busta(corpo);
+        }
+
+        static string Busta(XElement corpo)
+        {
+            return new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap),
+                new XAttribute(XNamespace.Xmlns + "xsi", Xsi), new XElement(Soap + "Body", corpo)).ToString(SaveOptions.DisableFormatting);
         }
 
         // The text of an element, null when it is missing or xsi:nil.

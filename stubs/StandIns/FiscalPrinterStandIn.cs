@@ -3,15 +3,13 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Text;
 using System.Threading;
 
 namespace StandIns
 {
-    public abstract class FiscalPrinterStandIn : IDisposable
+    public abstract class FiscalPrinterStandIn : RestStandIn
     {
         /// <summary>A document in the journal. Stato: 1 valid, 3 refunded, 4 voided, 5 is a refund, 6 is a void.</summary>
         public class Documento { public DateTime Data; public int Chiusura, Numero, Stato = 1; public decimal Totale; public string Testo; }
@@ -22,7 +20,7 @@ namespace StandIns
         protected static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         static readonly string[] Motivi = { "", "", "DOCUMENTO NON TROVATO", "GIA' RIMBORSATO", "GIA' ANNULLATO", "IL DOC E' UN RIMBORSO", "IL DOC E' UN ANNULLO" };
 
-        public readonly string Indirizzo, Matricola, Percorso;
+        public readonly string Matricola, Percorso;
         public int Chiusure, UltimoNumero, CapacitaGiornale = int.MaxValue;
         public bool Training, CoperchioAperto, FineCarta, CartaInEsaurimento;
         public string Display = new string(' ', 40);
@@ -36,53 +34,29 @@ namespace StandIns
         readonly List<string> testata = new List<string>(), pagamenti = new List<string>(), piede = new List<string>();
         string lotteria;
         Documento riferimento;
-        HttpListener listener;
 
-        protected FiscalPrinterStandIn(string indirizzo, string matricola, string percorso)
+        protected FiscalPrinterStandIn(string indirizzo, string matricola, string percorso) : base("http://" + indirizzo + ":80/")
         {
-            Indirizzo = indirizzo; Matricola = matricola; Percorso = percorso;
+            Matricola = matricola; Percorso = percorso;
         }
 
         /// <summary>Answers one request body with the reply body, in the printer's own protocol.</summary>
         protected abstract string Rispondi(string richiesta);
 
-        public FiscalPrinterStandIn Avvia()
+        protected override string Rispondi(HttpListenerRequest richiesta, string corpo)
         {
-            listener = new HttpListener();
-            listener.Prefixes.Add("http://" + Indirizzo + ":80/");
-            listener.Start();
-            new Thread(() =>
+            if (richiesta.Url.AbsolutePath != Percorso) throw new Rifiuto(404, "");
+            lock (this)
             {
-                while (true)
-                {
-                    HttpListenerContext c;
-                    try { c = listener.GetContext(); } catch { return; }
-                    string risposta = "";
-                    lock (this)
-                    {
-                        if (c.Request.Url.AbsolutePath != Percorso)
-                            c.Response.StatusCode = 404;
-                        else
-                        {
-                            if (righe == null) { testata.Clear(); lotteria = null; }
-                            risposta = Rispondi(new StreamReader(c.Request.InputStream, Encoding.UTF8).ReadToEnd());
-                        }
-                    }
-                    var b = Encoding.UTF8.GetBytes(risposta);
-                    c.Response.ContentType = "text/xml; charset=utf-8";
-                    c.Response.OutputStream.Write(b, 0, b.Length);
-                    c.Response.Close();
-                }
-            }) { IsBackground = true }.Start();
-            return this;
+                if (righe == null) { testata.Clear(); lotteria = null; }
+                return Rispondi(corpo);
+            }
         }
-
-        public void Dispose() { listener?.Close(); }
 
         protected static void Servi(string[] args, string indirizzo, Func<string, string, FiscalPrinterStandIn> crea)
         {
-            var p = crea(args.Length > 0 ? args[0] : indirizzo, args.Length > 1 ? args[1] : "99RT0000001").Avvia();
-            Console.WriteLine("{0} in ascolto su http://{1}:80{2} matricola {3}", p.GetType().Name, p.Indirizzo, p.Percorso, p.Matricola);
+            var p = crea(args.Length > 0 ? args[0] : indirizzo, args.Length > 1 ? args[1] : "99RT0000001");
+            Console.WriteLine("{0} in ascolto su {1}{2} matricola {3}", p.GetType().Name, p.Indirizzo.TrimEnd('/'), p.Percorso, p.Matricola);
             Thread.Sleep(Timeout.Infinite);
         }
 

@@ -1,8 +1,9 @@
-// Shared by the Esendex, GatewayAPI and Google distance matrix stand-ins: a small HTTP server on a
+// Shared by the HTTP stand-ins (SMS gateways, distance matrix, EasyRent, fiscal printers): a small HTTP server on a
 // loopback address that hands each request to the stand-in and writes back its answer.
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
@@ -33,7 +34,20 @@ namespace StandIns
             public Rifiuto(int stato, string testo) : base(testo) { Stato = stato; }
         }
 
-        protected static string Loopback(string[] args, int porta) => "http://127.0.0.1:" + (args.Length > 0 ? args[0] : porta.ToString()) + "/";
+        protected static string Loopback(string[] args, int porta) => Loopback(args.Length > 0 ? int.Parse(args[0]) : porta);
+
+        /// <summary>The address on 127.0.0.1 at that port, or at a free one for port 0.</summary>
+        protected static string Loopback(int porta)
+        {
+            if (porta == 0)
+            {
+                var libera = new TcpListener(IPAddress.Loopback, 0);
+                libera.Start();
+                porta = ((IPEndPoint)libera.LocalEndpoint).Port;
+                libera.Stop();
+            }
+            return "http://127.0.0.1:" + porta + "/";
+        }
 
         protected static void Esegui(RestStandIn servizio)
         {
@@ -56,7 +70,7 @@ namespace StandIns
                     risposta = e.Message;
                 }
                 var dati = Encoding.UTF8.GetBytes(risposta);
-                ctx.Response.ContentType = risposta.StartsWith("{") ? "application/json" : "text/plain";
+                ctx.Response.ContentType = risposta.StartsWith("{") ? "application/json" : risposta.StartsWith("<") ? "text/xml; charset=utf-8" : "text/plain";
                 ctx.Response.OutputStream.Write(dati, 0, dati.Length);
                 ctx.Response.Close();
             }

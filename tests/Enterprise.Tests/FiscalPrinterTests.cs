@@ -17,7 +17,7 @@ namespace Enterprise.Tests
         static readonly string[] Indirizzi = { "127.0.5.1", "127.0.5.2", "127.0.5.3" };
 
         static FiscalPrinterStandIn Avvia(int tipo) => (tipo == 0 ? new EpsonPrinter(Indirizzi[0], Matricola)
-            : tipo == 1 ? new CustomPrinter(Indirizzi[1], Matricola) : (FiscalPrinterStandIn)new RchPrinter(Indirizzi[2], Matricola)).Avvia();
+            : tipo == 1 ? new CustomPrinter(Indirizzi[1], Matricola) : (FiscalPrinterStandIn)new RchPrinter(Indirizzi[2], Matricola));
 
         static FiscalPrinter Cassa(int tipo) => new FiscalPrinter { PrinterType = tipo, PrinterAddress = Indirizzi[tipo], PrinterMatricola = Matricola };
 
