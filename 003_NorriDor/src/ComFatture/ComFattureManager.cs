@@ -18,19 +18,11 @@ namespace NorriDor.ComFatture
         {
             XmlSerializer serializer = new XmlSerializer(typeof(DatiFatturaType));
 
-            if (PercorsoFile.Length > 0)
-            {
-                using (TextWriter writer = new StreamWriter(PercorsoFile, false, Encoding.UTF8, 1024))
-                {
-                    serializer.Serialize(writer, fornitura);
-                }
-            }
-
             CultureInfo culturaCorrente = new CultureInfo("it-IT");
             CultureInfo culturaInglese = new CultureInfo("en-US");
 
             XmlDocument doc = new XmlDocument();
-            // Serialized again in memory, so an empty path (no file written) gives the same XML.
+            // Serialized in memory, so an empty path (no file written) gives the same XML.
             using (FP.Utf8StringWriter xml = new FP.Utf8StringWriter())
             {
                 serializer.Serialize(xml, fornitura);
@@ -45,7 +37,7 @@ namespace NorriDor.ComFatture
                 node.InnerText = Convert.ToDecimal(node.InnerText, culturaInglese).ToString("0.00", culturaInglese);
             }
 
-            // This overwrites the file so it matches the returned text.
+            // The file gets the reformatted XML, so it matches the returned text.
             if (PercorsoFile.Length > 0)
             {
                 doc.Save(PercorsoFile);
