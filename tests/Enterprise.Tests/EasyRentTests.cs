@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using NorriDor.EasyRent;
 using NorriDor.Wintersteiger;
@@ -8,8 +10,17 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    public class EasyRentTests
+    // Under Mono the SOAP proxy swaps the process's configuration system for ASP.NET's, which leaves the
+    // host's appSettings empty for MessaggiTests: the two share a collection, and each test here puts the
+    // original back.
+    [Collection("appSettings")]
+    public class EasyRentTests : IDisposable
     {
+        static readonly FieldInfo SistemaConfigurazione = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+        readonly object sistemaConfigurazione = SistemaConfigurazione.GetValue(null);
+
+        public void Dispose() => SistemaConfigurazione.SetValue(null, sistemaConfigurazione);
+
         readonly ER er = new ER();
 
         int Inserisci(string url, int id, string nome, string cognome, string citta = "Brunico", string cellulare = "3331234567")

@@ -13,6 +13,7 @@ namespace Enterprise.Tests
     /// SMS, distance matrix and e-mail against the loopback stand-ins. The code finds the SMS gateways
     /// and the matrix through the appSettings of App.config, as a host's config would point it.
     /// </summary>
+    [Collection("appSettings")]
     public class MessaggiTests
     {
         static readonly EsendexServer Esendex;
