@@ -342,12 +342,13 @@ namespace Enterprise.Tests
         {
             Directory.CreateDirectory(P("app"));
             Directory.CreateDirectory(P("out"));
-            ZipFirme("firme_42.zip", "42_firma.pdf", "42_note.txt");
+            ZipFirme("firme_17.zip", "17_firma.pdf");
+            ZipFirme("firme_7.zip", "7_firma.pdf", "7_note.txt");
 
-            new NorriDor.Wacom.FirmaUtils().SalvaPDF(P("app"), 42, P("out"));
+            new NorriDor.Wacom.FirmaUtils().SalvaPDF(P("app"), 7, P("out"));
 
-            Assert.Equal(new[] { P("out/42.pdf") }, Directory.GetFiles(P("out")));
-            Assert.Equal("%PDF 42_firma.pdf", File.ReadAllText(P("out/42.pdf")));
+            Assert.Equal(new[] { P("out/7.pdf") }, Directory.GetFiles(P("out")));
+            Assert.Equal("%PDF 7_firma.pdf", File.ReadAllText(P("out/7.pdf")));
         }
 
         [Fact]
@@ -371,6 +372,8 @@ namespace Enterprise.Tests
             var firma = new NorriDor.Wacom.FirmaUtils();
 
             Assert.Throws<IndexOutOfRangeException>(() => firma.SalvaPDF(P("app"), 42, P("out")));
+            ZipFirme("firme_31.zip", "31_firma.pdf");
+            Assert.Throws<IndexOutOfRangeException>(() => firma.SalvaPDF(P("app"), 3, P("out")));
             firma.SalvaPDF(P("app"), 5, P("out"));
             Assert.False(firma.VisualizzaPDF(P("app") + Path.DirectorySeparatorChar, 42));
 

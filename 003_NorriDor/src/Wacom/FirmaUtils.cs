@@ -44,9 +44,11 @@ namespace NorriDor.Wacom
 
         public void SalvaPDF(string appPath, int IDCliente, string outPath)
         {
-            // Takes the first file in appPath whose name contains the ID. If no file matches, this
-            // throws, and VisualizzaPDF turns that into false.
-            var inputFile = System.IO.Directory.GetFiles(appPath, "*" + IDCliente.ToString() + "*.*", System.IO.SearchOption.TopDirectoryOnly)[0];
+            // Takes the first file in appPath whose name holds the ID as a whole number, with no digit
+            // just before or after it, so 7 does not take 17's zip. If no file matches, this throws,
+            // and VisualizzaPDF turns that into false.
+            var inputFile = System.IO.Directory.GetFiles(appPath, "*" + IDCliente.ToString() + "*.*", System.IO.SearchOption.TopDirectoryOnly)
+                .Where(f => System.Text.RegularExpressions.Regex.IsMatch(System.IO.Path.GetFileName(f), @"(?<!\d)" + IDCliente.ToString() + @"(?!\d)")).ToArray()[0];
             ZipFile zf = null;
             try
             {
