@@ -37,13 +37,13 @@ for c in 1 2 3; do
   d=$demo/Clienti/Cliente$c
   mkdir -p "$d/SkiworkService" && echo "SkiworkService 1.0" > "$d/SkiworkService/SkiworkService.exe"
   echo "[Server]" > "$d/swdataserver.ini" && echo OK > "$d/SkiworkService/cloudupdate.dat"
-  mono sc.exe create "SkiworkServiceCliente$c" "binpath=\"$d/SkiworkService/SkiworkService.exe\" -service"
+  mono sc.exe create "SkiworkServiceCliente$c" binpath= "\"$d/SkiworkService/SkiworkService.exe\" -service"
 done
 echo '{ "Cliente": 1 }' > "$demo/Clienti/Cliente1/SkiworkService/appsettings.json"
 touch -d '-2 days' "$demo"/Clienti/Cliente[12]/SkiworkService/cloudupdate.dat
 mkdir -p "$demo/Firma" && echo "SkiworkSigServer 1.0" > "$demo/Firma/SkiworkSigServer.exe"
-mono sc.exe create SkiAgende "binpath=$demo/SkiAgende/SkiAgende.exe"
-mono sc.exe create SkiworkSignatureService "binpath=\"$demo/Firma/SkiworkSigServer.exe\""
+mono sc.exe create SkiAgende binpath= "$demo/SkiAgende/SkiAgende.exe"
+mono sc.exe create SkiworkSignatureService binpath= "\"$demo/Firma/SkiworkSigServer.exe\""
 for s in SkiworkServiceCliente1 SkiAgende SkiworkSignatureService; do mono net.exe start $s; done
 
 (exec ./skiwork 600) & ospite=$!

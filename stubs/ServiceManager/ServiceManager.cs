@@ -1,6 +1,6 @@
 // Stands in for the Windows service manager where the build is not Windows: System.ServiceProcess's
 // ServiceController and ServiceControllerStatus with the members the updater calls, and, copied as net.exe
-// and sc.exe into the working directory, `net start|stop <name>` and `sc create <name> binpath=<path>|delete <name>`.
+// and sc.exe into the working directory, `net start|stop <name>` and `sc create <name> binpath= <path>|delete <name>`.
 // A service is the key HKLM\SYSTEM\CurrentControlSet\Services\<name> of Mono's registry (its folder is
 // MONO_REGISTRY_PATH): ImagePath, Status, and ServiceName, since Mono keeps key names in lower case.
 using System.Linq;
@@ -36,7 +36,7 @@ namespace System.ServiceProcess
 
     static class Comandi
     {
-        const string Uso = "uso: net start|stop NOME, sc create NOME binpath=PERCORSO|delete NOME";
+        const string Uso = "uso: net start|stop NOME, sc create NOME binpath= PERCORSO|delete NOME";
 
         static int Main(string[] a)
         {
@@ -56,9 +56,9 @@ namespace System.ServiceProcess
                     case "create":
                         using (var nuova = Registry.LocalMachine.CreateSubKey(chiave))
                         {
-                            var bin = a.Skip(2).FirstOrDefault(x => x.StartsWith("binpath=", StringComparison.OrdinalIgnoreCase));
+                            var bin = Array.FindIndex(a, x => x.Equals("binpath=", StringComparison.OrdinalIgnoreCase)) + 1;
                             nuova.SetValue("ServiceName", a[1]);
-                            nuova.SetValue("ImagePath", bin?.Substring(8) ?? "");
+                            nuova.SetValue("ImagePath", bin > 2 && bin < a.Length ? a[bin] : "");
                             nuova.SetValue("Status", "Stopped");
                         }
                         return Esito(0, "[SC] CreateService SUCCESS");

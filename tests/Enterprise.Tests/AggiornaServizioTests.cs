@@ -74,7 +74,7 @@ namespace Enterprise.Tests
 
         void Servizio(string nome, string imagePath, bool avviato)
         {
-            Mono($"sc.exe create \"{nome}\" \"binpath={imagePath.Replace("\"", "\\\"")}\"");
+            Mono($"sc.exe create \"{nome}\" binpath= \"{imagePath.Replace("\"", "\\\"")}\"");
             if (avviato)
                 Mono($"net.exe start \"{nome}\"");
         }

@@ -71,11 +71,11 @@ namespace AggiornaServizio.Service
                 p.FileName = "sc.exe";
                 if (isSubService)
                 {
-                    p.Arguments = $"create \"{serviceName}\" binpath=\"{fullPath}\" displayname=\"Skiwork Cloud Services - {serviceName.Substring(14, serviceName.Length - 14)}\" start=auto";
+                    p.Arguments = $"create \"{serviceName}\" binpath= \"{fullPath}\" displayname= \"Skiwork Cloud Services - {serviceName.Substring(14, serviceName.Length - 14)}\" start= auto";
                 }
                 else
                 {
-                    p.Arguments = $"create \"{serviceName}\" binpath=\"{fullPath}\" displayname=\"SkiAgende\" start=auto";
+                    p.Arguments = $"create \"{serviceName}\" binpath= \"{fullPath}\" displayname= \"SkiAgende\" start= auto";
                 }
                 p.UseShellExecute = true;
                 p.Verb = "runas";
