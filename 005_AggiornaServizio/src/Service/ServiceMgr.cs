@@ -21,7 +21,9 @@ namespace AggiornaServizio.Service
             var ret = new List<ServiceData>();
             foreach (var service in services)
             {
-                var imagePath = serviceSubKey.OpenSubKey(service.ServiceName).GetValue("ImagePath").ToString();
+                string imagePath;
+                using (var chiave = serviceSubKey.OpenSubKey(service.ServiceName))
+                    imagePath = chiave.GetValue("ImagePath").ToString();
                 if (imagePath.IndexOf('"', 1) > 0)
                 {
                     imagePath = imagePath.Substring(1, imagePath.IndexOf('"', 1) - 1);
@@ -33,6 +35,7 @@ namespace AggiornaServizio.Service
                     Status = service.Status.ToString()
                 });
             }
+            serviceSubKey.Close();
             return ret;
         }
 
@@ -53,7 +56,10 @@ namespace AggiornaServizio.Service
             var svc = ServiceController.GetServices().FirstOrDefault(x => x.ServiceName == serviceName);
             if (svc != null)
             {
-                var imagePath = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services").OpenSubKey(svc.ServiceName).GetValue("ImagePath").ToString();
+                string imagePath;
+                using (var servizi = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services"))
+                using (var chiave = servizi.OpenSubKey(svc.ServiceName))
+                    imagePath = chiave.GetValue("ImagePath").ToString();
                 if (imagePath.IndexOf('"', 1) > 0)
                 {
                     imagePath = imagePath.Substring(1, imagePath.IndexOf('"', 1) - 1);
@@ -79,8 +85,12 @@ namespace AggiornaServizio.Service
                 }
                 p.UseShellExecute = true;
                 p.Verb = "runas";
-                var process = Process.Start(p);
-                process.WaitForExit();
+                using (var process = Process.Start(p))
+                {
+                    process.WaitForExit();
+                    if (process.ExitCode != 0)
+                        return false;
+                }
             }
             catch (Exception)
             {
@@ -97,8 +107,12 @@ namespace AggiornaServizio.Service
                 p.Arguments = "delete \"" + serviceName + "\"";
                 p.UseShellExecute = true;
                 p.Verb = "runas";
-                var process = Process.Start(p);
-                process.WaitForExit();
+                using (var process = Process.Start(p))
+                {
+                    process.WaitForExit();
+                    if (process.ExitCode != 0)
+                        return false;
+                }
             }
             catch (Exception)
             {
@@ -116,8 +130,12 @@ namespace AggiornaServizio.Service
                 p.Arguments = $"start \"{serviceName}\"";
                 p.UseShellExecute = true;
                 p.Verb = "runas";
-                var process = Process.Start(p);
-                process.WaitForExit();
+                using (var process = Process.Start(p))
+                {
+                    process.WaitForExit();
+                    if (process.ExitCode != 0)
+                        return false;
+                }
             }
             catch (Exception)
             {
@@ -135,8 +153,12 @@ namespace AggiornaServizio.Service
                 p.Arguments = $"stop \"{serviceName}\"";
                 p.UseShellExecute = true;
                 p.Verb = "runas";
-                var process = Process.Start(p);
-                process.WaitForExit();
+                int esito;
+                using (var process = Process.Start(p))
+                {
+                    process.WaitForExit();
+                    esito = process.ExitCode;
+                }
                 var svcInfo = ServiceController.GetServices().FirstOrDefault(x => x.ServiceName == serviceName);
                 if (svcInfo != null)
                 {
@@ -153,6 +175,8 @@ namespace AggiornaServizio.Service
                         }
                     }
                 }
+                if (esito != 0 && svcInfo?.Status != ServiceControllerStatus.Stopped)
+                    return false;
             }
             catch (Exception)
             {
