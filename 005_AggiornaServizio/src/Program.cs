@@ -49,7 +49,8 @@ namespace AggiornaServizio
                     System.IO.File.Move(_skiworkPath + $@"\{_skAzurePath}\NorriDor.dll", _skiworkPath + $@"\{_skAzurePath}\NorriDor_old.dll");
                 }
                 catch (Exception) { }
-                await DownloadFile($"SkAzure/NorriDor.dll", $@"{_skiworkPath}\{_skAzurePath}\NorriDor.dll");
+                if (!await DownloadFile($"SkAzure/NorriDor.dll", $@"{_skiworkPath}\{_skAzurePath}\NorriDor.dll") && File.Exists(_skiworkPath + $@"\{_skAzurePath}\NorriDor_old.dll"))
+                    File.Copy(_skiworkPath + $@"\{_skAzurePath}\NorriDor_old.dll", _skiworkPath + $@"\{_skAzurePath}\NorriDor.dll", true);
                 await DownloadFile($"SkAzure/GaltaRa.dll", $@"{_skiworkPath}\{_skAzurePath}\GaltaRa.dll");
                 await DownloadFile($"SkAzure/Registra.bat", $@"{_skiworkPath}\{_skAzurePath}\Registra.bat");
                 await DownloadFile($"SkAzure/RegistraControlli.bat", $@"{_skiworkPath}\{_skAzurePath}\RegistraControlli.bat");
@@ -69,13 +70,15 @@ namespace AggiornaServizio
             {
                 Service.LogMgr.ScriviLog("[INFO] - Aggiornamento SkiworkToService");
                 var zipDest = _skiworkPath + $@"\temp\SkiworkToService.zip";
-                await DownloadFile("SkAzure/SkiworkToService.zip", zipDest);
-                DeleteAllFiles(Path.GetDirectoryName(filePath));
-                ZipFile.ExtractToDirectory(zipDest, Path.GetDirectoryName(filePath));
-                File.Delete(zipDest);
-                File.WriteAllText($@"{Path.GetDirectoryName(filePath)}\cloudupdate.dat", "OK");
-                await DownloadFile($"SkAzure/Registra.bat", $@"{_skiworkPath}\{_skAzurePath}\Registra.bat");
-                StartElevatedProcess($@"{_skiworkPath}\{_skAzurePath}\Registra.bat", null);
+                if (await DownloadFile("SkAzure/SkiworkToService.zip", zipDest))
+                {
+                    DeleteAllFiles(Path.GetDirectoryName(filePath));
+                    ZipFile.ExtractToDirectory(zipDest, Path.GetDirectoryName(filePath));
+                    File.Delete(zipDest);
+                    File.WriteAllText($@"{Path.GetDirectoryName(filePath)}\cloudupdate.dat", "OK");
+                    await DownloadFile($"SkAzure/Registra.bat", $@"{_skiworkPath}\{_skAzurePath}\Registra.bat");
+                    StartElevatedProcess($@"{_skiworkPath}\{_skAzurePath}\Registra.bat", null);
+                }
             }
             #endregion SkAzure
 
@@ -109,7 +112,11 @@ namespace AggiornaServizio
 
                     Service.LogMgr.ScriviLog($"[INFO] {stopWatch.Elapsed.TotalSeconds} - Inizio download aggiornamento");
                     var zipDest = _skiworkPath + $@"\temp\SkiworkServiceUpdate2022.zip";
-                    await DownloadFile($@"{_skiworkServicePath}/SkiworkServiceUpdate2022.zip", zipDest);
+                    if (!await DownloadFile($@"{_skiworkServicePath}/SkiworkServiceUpdate2022.zip", zipDest))
+                    {
+                        ServiceMgr.StartServizio(servizio.NomeServizio);
+                        continue;
+                    }
                     Service.LogMgr.ScriviLog($"[INFO] {stopWatch.Elapsed.TotalSeconds} - Eliminazione files obsoleti da {servizio.CartellaServizio}\\{_skiworkServicePath}");
                     DeleteAllFiles($@"{servizio.CartellaServizio}\{_skiworkServicePath}", new List<string>() { "appsettings.json" });
                     Service.LogMgr.ScriviLog($"[INFO] {stopWatch.Elapsed.TotalSeconds} - Estrazione nuovi files da {zipDest} a {servizio.CartellaServizio}\\{_skiworkServicePath}");
@@ -138,10 +145,12 @@ namespace AggiornaServizio
 
             if(!serviziInstallati.Any() && !File.Exists($@"{_skiworkPath}\{_skiworkServicePath}\cloudupdate.dat")) {
                 var zipDest = _skiworkPath + $@"\temp\SkiworkServiceUpdate2022.zip";
-                await DownloadFile($@"{_skiworkServicePath}/SkiworkService2022.zip", zipDest);
-                DeleteAllFiles($@"{_skiworkPath}\{_skiworkServicePath}");
-                ZipFile.ExtractToDirectory(zipDest, $@"{_skiworkPath}\{_skiworkServicePath}");
-                File.WriteAllText($@"{_skiworkPath}\{_skiworkServicePath}\cloudupdate.dat", "OK");
+                if (await DownloadFile($@"{_skiworkServicePath}/SkiworkService2022.zip", zipDest))
+                {
+                    DeleteAllFiles($@"{_skiworkPath}\{_skiworkServicePath}");
+                    ZipFile.ExtractToDirectory(zipDest, $@"{_skiworkPath}\{_skiworkServicePath}");
+                    File.WriteAllText($@"{_skiworkPath}\{_skiworkServicePath}\cloudupdate.dat", "OK");
+                }
             }
             #endregion SkiworkService
 
@@ -154,15 +163,15 @@ namespace AggiornaServizio
                 {
                     Service.LogMgr.ScriviLog("[INFO] - Aggiornamento DigitalSignature");
                     Service.ServiceMgr.StopServizio("SkiworkSignatureService");
-                    await DownloadFile("DigitalSignature/SkiworkSigServer.exe", $@"{Path.GetDirectoryName(digitalSignaturePath)}\SkiworkSigServer.exe");
-                    try
-                    {
-                        File.WriteAllText(Path.GetDirectoryName(digitalSignaturePath) + "\\cloudUpdate.dat", "OK");
-                    }
-                    catch (Exception)
-                    {
-                        Service.LogMgr.ScriviLog("[ERR] - Impossibile scrivere il file cloudUpdate su digitalSignature, path: " + Path.GetDirectoryName(digitalSignaturePath) + "\\cloudUpdate.dat");
-                    }
+                    if (await DownloadFile("DigitalSignature/SkiworkSigServer.exe", $@"{Path.GetDirectoryName(digitalSignaturePath)}\SkiworkSigServer.exe"))
+                        try
+                        {
+                            File.WriteAllText(Path.GetDirectoryName(digitalSignaturePath) + "\\cloudUpdate.dat", "OK");
+                        }
+                        catch (Exception)
+                        {
+                            Service.LogMgr.ScriviLog("[ERR] - Impossibile scrivere il file cloudUpdate su digitalSignature, path: " + Path.GetDirectoryName(digitalSignaturePath) + "\\cloudUpdate.dat");
+                        }
                     Service.ServiceMgr.StartServizio("SkiworkSignatureService");
                 }
                 else if (digitalSignatureService.Status == ServiceControllerStatus.Stopped)
@@ -233,7 +242,7 @@ namespace AggiornaServizio
         {
             try
             {
-                var fileStream = await _client.GetStreamAsync(url);
+                using (var fileStream = await _client.GetStreamAsync(url))
                 using (FileStream updFile = new FileStream(filePath, FileMode.Create))
                 {
                     await fileStream.CopyToAsync(updFile);

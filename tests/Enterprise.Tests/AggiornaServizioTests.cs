@@ -177,6 +177,19 @@ namespace Enterprise.Tests
             Assert.Contains($"Aggiornamento SkiworkService path: {Path.Combine(_dir, "Cliente1")} completato", Testo("SkDcsAgende.txt"));
         }
 
+        // The update that can't be downloaded (here: written) leaves the service's files alone and starts it again.
+        [Fact]
+        public void SkiworkServiceNonScaricato_FileIntattiERiavviato()
+        {
+            var cartella = Path.Combine(_dir, "Cliente1", "SkiworkService");
+            Servizio("SkiworkServiceCliente1", Cliente("Cliente1", Prima), avviato: true);
+            SitoZip("SkiworkService/SkiworkServiceUpdate2022.zip", Dopo, "SkiworkService.exe");
+            Directory.CreateDirectory(Path.Combine(_inst, "temp", "SkiworkServiceUpdate2022.zip"));
+            Assert.Equal(0, Aggiorna().Codice);
+            Assert.Equal("1.0", File.ReadAllText(Path.Combine(cartella, "SkiworkService.exe")));
+            Assert.Equal("Running", Stato("SkiworkServiceCliente1"));
+        }
+
         [Fact]
         public void SkiAgende_RimossoEControlloScaricato()
         {
