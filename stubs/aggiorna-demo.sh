@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
 # Runs AggiornaServizio on sample data laid out in DIR (default /tmp/aggiorna-demo), with the stand-ins: the
-# update site (StandIns updatesite, reached as http_proxy), the Skiwork host (a copy of sleep named skiwork in
-# the install folder), the Windows services (Mono's registry under DIR/registro, ServiceManager.exe as net.exe
-# and sc.exe). Run 1 updates services, SkiAgende and the signature service; run 2 gets a newer NorriDor.dll and
-# stops at the .bat step. Build first: dotnet build Enterprise.sln
+# update site (StandIns updatesite, reached over https as https_proxy, its certificate trusted in DIR/home), the
+# Skiwork host (a copy of sleep named skiwork in the install folder), the Windows services (Mono's registry under
+# DIR/registro, ServiceManager.exe as net.exe and sc.exe). Run 1 updates services, SkiAgende and the signature
+# service; run 2 gets a newer NorriDor.dll and stops at the .bat step. Build first: dotnet build Enterprise.sln
 set -euo pipefail
 radice=$(cd "$(dirname "$0")/.." && pwd)
 demo=${1:-/tmp/aggiorna-demo}
@@ -49,8 +49,9 @@ for s in SkiworkServiceCliente1 SkiAgende SkiworkSignatureService; do mono net.e
 (exec ./skiwork 600) & ospite=$!
 mono "$radice"/stubs/StandIns/bin/Debug/net48/StandIns.exe updatesite "$demo/sito" > "$demo/sito.txt" & server=$!
 trap 'kill $ospite $server' EXIT
-until grep -q http_proxy "$demo/sito.txt"; do sleep 0.2; done
-cat "$demo/sito.txt" && export http_proxy=$(grep -o 'http://[0-9.:]*' "$demo/sito.txt")
+until grep -q https_proxy "$demo/sito.txt"; do sleep 0.2; done
+cat "$demo/sito.txt" && export https_proxy=$(grep -o 'http://[0-9.:]*' "$demo/sito.txt") HOME=$demo/home
+cert-sync --quiet --user "$demo/sito/certificato.pem"
 echo "== run 1" && mono AggiornaServizio.exe && echo "exit 0" || echo "exit $?"
 echo "== run 2: the site's NorriDor.dll and SkiworkToService.zip are newer" && touch "$sito"/SkAzure/*
 mono AggiornaServizio.exe && echo "exit 0" || echo "exit $?"

@@ -35,7 +35,7 @@ namespace AggiornaServizio
             LogMgr.Init(_skiworkPath);
 
             _client = new HttpClient();
-            _client.BaseAddress = new Uri("http://www.torroria.example/Downloads/Skiwork/");
+            _client.BaseAddress = new Uri("https://www.torroria.example/Downloads/Skiwork/");
             CheckFolders();
 
             #region SkAzure

@@ -10,7 +10,8 @@ using Xunit;
 namespace Enterprise.Tests
 {
     // Each test lays out its own Skiwork install (the updater in it, ServiceManager.exe beside it as net.exe and
-    // sc.exe, a process named skiwork started from it), update site and Mono registry, and runs the built updater.
+    // sc.exe, a process named skiwork started from it), update site (https, its certificate trusted in the
+    // updater's own HOME) and Mono registry, and runs the built updater.
     public class AggiornaServizioTests : IDisposable
     {
         static readonly DateTime Prima = DateTime.UtcNow.AddDays(-2), Dopo = DateTime.UtcNow.AddHours(-1);
@@ -34,6 +35,7 @@ namespace Enterprise.Tests
                 File.Copy(Path.Combine(bin, "ServiceManager.exe"), Path.Combine(_inst, nome));
             File.Copy("/bin/sleep", Path.Combine(_inst, "skiwork"));
             Locale(@"SkiworkService/cloudupdate.dat", Dopo, "OK");
+            Mono($"/usr/lib/mono/4.5/cert-sync.exe --quiet --user \"{_site.Certificato}\"");
         }
 
         public void Dispose()
@@ -53,7 +55,8 @@ namespace Enterprise.Tests
             };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(_dir, "registro");
-            psi.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + _site.Porta;
+            psi.EnvironmentVariables["HOME"] = Path.Combine(_dir, "home");
+            psi.EnvironmentVariables["https_proxy"] = "http://127.0.0.1:" + _site.Porta;
             using (var p = Process.Start(psi))
             {
                 var uscita = p.StandardOutput.ReadToEndAsync();
