@@ -15,6 +15,9 @@ namespace GaltaRa
     {
         protected string fileName;
         private int _zoomLevel = 100;
+        // Types that the shell runs instead of opening: an attachment of these is neither written nor opened.
+        private static readonly string[] TipiEseguibili = { ".exe", ".com", ".bat", ".cmd", ".scr", ".pif", ".msi", ".msp", ".cpl", ".hta",
+            ".jar", ".js", ".jse", ".vbs", ".vbe", ".wsf", ".wsh", ".ps1", ".lnk", ".reg", ".scf", ".url", ".inf", ".msc" };
 
         public VisFattura()
         {
@@ -131,6 +134,8 @@ namespace GaltaRa
             XElement attach = xmlFattura.Descendants("Attachment").FirstOrDefault();
             byte[] byteAttach = Convert.FromBase64String(attach.Value);
             string percorsoAllegato = Path.Combine(Path.GetTempPath(), Path.GetFileName(nomeAttach.Value));
+            if (TipiEseguibili.Contains(Path.GetExtension(percorsoAllegato.TrimEnd('.', ' ')).ToLowerInvariant()))
+                return;
             File.WriteAllBytes(percorsoAllegato, byteAttach);
             System.Diagnostics.Process.Start(percorsoAllegato);
         }

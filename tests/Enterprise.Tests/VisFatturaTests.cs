@@ -27,6 +27,8 @@ namespace Enterprise.Tests
             var conAllegato = Scrivi("conAllegato.xml", string.Format(Fattura,
                 "<Allegati><NomeAttachment>nota.txt</NomeAttachment><Attachment>" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("ciao")) + "</Attachment></Allegati>"));
             var senzaAllegato = Scrivi("senzaAllegato.xml", string.Format(Fattura, ""));
+            var eseguibile = Scrivi("eseguibile.xml", string.Format(Fattura,
+                "<Allegati><NomeAttachment>programma.bat</NomeAttachment><Attachment>" + Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("@echo ciao")) + "</Attachment></Allegati>"));
 
             using (var form = new Form())
             {
@@ -48,6 +50,12 @@ namespace Enterprise.Tests
                 File.Delete(Path.Combine(Path.GetTempPath(), "nota.txt"));
                 try { btnAllegato.PerformClick(); } catch (Exception) { }
                 Assert.Equal("ciao", File.ReadAllText(Path.Combine(Path.GetTempPath(), "nota.txt")));
+
+                // An attachment of a type that the shell would run is neither written nor opened.
+                vis.VisualizzaFattura(eseguibile, stile);
+                File.Delete(Path.Combine(Path.GetTempPath(), "programma.bat"));
+                try { btnAllegato.PerformClick(); } catch (Exception) { }
+                Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "programma.bat")));
 
                 vis.VisualizzaFattura(senzaAllegato, stile);
                 Assert.False(btnAllegato.Visible);
