@@ -113,11 +113,14 @@ namespace GaltaRa
 
         private void btnZoomOut_Click(object sender, EventArgs e)
         {
-            ZoomLevel = ZoomLevel - 10;
+            if (ZoomLevel > 10)
+                ZoomLevel = ZoomLevel - 10;
         }
 
         private void btnFit_Click(object sender, EventArgs e)
         {
+            if (webBrowser.Document?.Body == null)
+                return;
             this.ZoomLevel = Convert.ToInt32(Convert.ToDecimal(webBrowser.Document.Window.Size.Width) / Convert.ToDecimal(webBrowser.Document.Body.ScrollRectangle.Width) * 10 * 10);
         }
 
