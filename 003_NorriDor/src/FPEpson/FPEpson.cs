@@ -838,12 +838,19 @@ namespace NorriDor.FPEpson
             xmlRequest.Descendants(_ns + "Body").First().Add(PrintReceipt);
 
             FPResult rispR = sendCommand(printerAddress, xmlRequest);
-            // Unlike DocumentoCommerciale, this parse is not guarded. A send failure whose AddInfo
-            // is plain text throws from here.
-            XDocument addInfoR = XDocument.Parse(rispR.AddInfo);
-            rispR.NumDocumento = ((addInfoR.Descendants("fiscalReceiptNumber").FirstOrDefault() != null) ? Int32.Parse(addInfoR.Descendants("fiscalReceiptNumber").FirstOrDefault().Value) : 0);
-            rispR.NumChiusura = ((addInfoR.Descendants("zRepNumber").FirstOrDefault() != null) ? Int32.Parse(addInfoR.Descendants("zRepNumber").FirstOrDefault().Value) : 0);
-            rispR.TotaleRicevuta = ((addInfoR.Descendants("fiscalReceiptAmount").FirstOrDefault() != null) ? Double.Parse(addInfoR.Descendants("fiscalReceiptAmount").FirstOrDefault().Value) : 0);
+            // As in DocumentoCommerciale, a plain-text AddInfo (no addInfo in the reply, or a send
+            // failure) leaves the numbers at 0 and the printer's result is returned as it is.
+            try
+            {
+                XDocument addInfoR = XDocument.Parse(rispR.AddInfo);
+                rispR.NumDocumento = ((addInfoR.Descendants("fiscalReceiptNumber").FirstOrDefault() != null) ? Int32.Parse(addInfoR.Descendants("fiscalReceiptNumber").FirstOrDefault().Value) : 0);
+                rispR.NumChiusura = ((addInfoR.Descendants("zRepNumber").FirstOrDefault() != null) ? Int32.Parse(addInfoR.Descendants("zRepNumber").FirstOrDefault().Value) : 0);
+                rispR.TotaleRicevuta = ((addInfoR.Descendants("fiscalReceiptAmount").FirstOrDefault() != null) ? Double.Parse(addInfoR.Descendants("fiscalReceiptAmount").FirstOrDefault().Value) : 0);
+            }
+            catch (Exception)
+            {
+
+            }
 
             return rispR;
 
