@@ -264,6 +264,8 @@ namespace Enterprise.Tests
             var r = fp.QueryStatus();
             Assert.False(r.Success);
             Assert.Equal("La stampante non è raggiungibile", r.AddInfo);
+            var righe = new[] { new RigaRimborso { Descrizione = "SKIPASS", PrezzoUnitario = 10m, Quantita = 1, Reparto = 1 } };
+            Assert.Equal("La stampante non è raggiungibile", fp.EmettiRimborso(DateTime.Today, 1, 1, ref righe, 0, Matricola).AddInfo);
         }
 
         [Fact]

@@ -719,7 +719,11 @@ namespace NorriDor.FPEpson
             //prima di prepararare il documento effettua un check dello status dello scontrino originale (nnel caso servissero 
             //pre-condizioni per determinare se il rimborso è possibile)
 
-            XDocument checkresult = XDocument.Parse(GetDocumentStatus(printerAddress, matricolaScontrinoOriginale, numDocumento, numChiusura, dataEmissione, 1).AddInfo);
+            FPResult check = GetDocumentStatus(printerAddress, matricolaScontrinoOriginale, numDocumento, numChiusura, dataEmissione, 1);
+            // An unreachable printer or an unreadable reply is returned as it is.
+            if (!check.Success)
+                return check;
+            XDocument checkresult = XDocument.Parse(check.AddInfo);
 
             // check[n]  01 both the receipt number and z number correspond to an existing, valid receipt.
             //           02 receipt not found
@@ -860,7 +864,10 @@ namespace NorriDor.FPEpson
         {
             // Check type 2 is used. Only status 1 (a valid, existing receipt) lets the void go
             // ahead.
-            XDocument checkresult = XDocument.Parse(GetDocumentStatus(printerAddress, printerMatricola, numDocumento, numChiusura, data, 2).AddInfo);
+            FPResult check = GetDocumentStatus(printerAddress, printerMatricola, numDocumento, numChiusura, data, 2);
+            if (!check.Success)
+                return check;
+            XDocument checkresult = XDocument.Parse(check.AddInfo);
 
 
             // check[n]  01 both the receipt number and z number correspond to an existing, valid receipt.
@@ -913,7 +920,10 @@ namespace NorriDor.FPEpson
         {
             //dal momento che questo metodo è chiamato solo per gli scontrini aperti non dovrebbe servire questo controlllo
             //verifica preventivamente che il documento sia stato emesso il giorno corrente!!!
-            XDocument checkresult = XDocument.Parse(GetDocumentStatus(printerAddress, printerMatricola, numDocumento, numChiusura, DateTime.Today, 2).AddInfo);
+            FPResult check = GetDocumentStatus(printerAddress, printerMatricola, numDocumento, numChiusura, DateTime.Today, 2);
+            if (!check.Success)
+                return check;
+            XDocument checkresult = XDocument.Parse(check.AddInfo);
 
 
             // check[n]  01 both the receipt number and z number correspond to an existing, valid receipt.
