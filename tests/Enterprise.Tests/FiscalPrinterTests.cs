@@ -49,7 +49,8 @@ namespace Enterprise.Tests
                     new RigaFiscale { Subtotale = true },
                     new RigaFiscale { Subtotale = true, ImportoScontoSubtotale = -2, DescrizioneScontoSubtotale = "SCONTO CLIENTE", RepartoSconto = 1 },
                     new RigaFiscale { UtilizzoAcconto = true, PrezzoUnitario = 5, Descrizione = "ACCONTO", Reparto = 1 } };
-                var r = Emetti(Cassa(tipo), righe, new RigaPagamento { TipoPagamento = 0, Importo = 10 }, new RigaPagamento { TipoPagamento = 2, Importo = totale - 10 });
+                var pagamenti = new[] { new RigaPagamento { TipoPagamento = 0, Importo = 10 }, new RigaPagamento { TipoPagamento = 2, Importo = totale - 10 } };
+                var r = Emetti(Cassa(tipo), righe, pagamenti);
 
                 Assert.True(r.Success, r.RispostaUtente + r.AddInfo);
                 Assert.Equal(1, r.NumDocumento);
@@ -61,6 +62,12 @@ namespace Enterprise.Tests
                 foreach (var riga in new[] { "NOLEGGIO NEVE", "Valido dal 01/03", "al 02/03", "zona A", "CODICE LOTTERIA ABCD1234", "GRAZIE" })
                     Assert.Contains(riga, doc.Testo.Split('\n'));
                 Assert.Equal(2, Scontrino(Cassa(tipo)).NumDocumento);
+
+                // The same lines sent again print the same receipt: discount and rows as the first time.
+                var ancora = Emetti(Cassa(tipo), righe, pagamenti);
+                Assert.True(ancora.Success, ancora.RispostaUtente + ancora.AddInfo);
+                Assert.Equal((decimal)totale, s.Giornale[2].Totale);
+                Assert.Contains("Valido dal 01/03", s.Giornale[2].Testo.Split('\n'));
             }
         }
 

@@ -512,14 +512,15 @@ namespace NorriDor.FPEpson
 
                         //gestisce riche aggiuntive di testo. se l'uniità è a 2 decimali inserisce 2 righe di testo addizionale. cosi le descrizioni degli articoli vengono a corrispondere
                         //la descrizione aggiuntiva arriva con un carriage return alla fine che farebbe andare a capo inutilmente
-                        if (!string.IsNullOrEmpty(rigaDocumento.DescrizioneAggiuntiva))
+                        string descrizioneAggiuntiva = rigaDocumento.DescrizioneAggiuntiva;
+                        if (!string.IsNullOrEmpty(descrizioneAggiuntiva))
                         {
                             // Each '\r'-terminated segment becomes its own additional-description
                             // message line. Whatever follows the last '\r' is printed by the check
                             // below the loop.
-                            while (rigaDocumento.DescrizioneAggiuntiva.IndexOf('\r') >= 0)
+                            while (descrizioneAggiuntiva.IndexOf('\r') >= 0)
                             {
-                                    string row = rigaDocumento.DescrizioneAggiuntiva.Substring(0, rigaDocumento.DescrizioneAggiuntiva.IndexOf('\r'));
+                                    string row = descrizioneAggiuntiva.Substring(0, descrizioneAggiuntiva.IndexOf('\r'));
                                     PrintReceipt.Add(new XElement("printRecMessage",
                                         new XAttribute("operator", "1"),
                                         new XAttribute("message", row),
@@ -530,14 +531,14 @@ namespace NorriDor.FPEpson
                                     // first character of the next row. For example,
                                     // "AAA\r\nBBB\r\n" gives "AAA", then "BBB", then an empty rest
                                     // that prints nothing.
-                                    rigaDocumento.DescrizioneAggiuntiva = rigaDocumento.DescrizioneAggiuntiva.Substring(rigaDocumento.DescrizioneAggiuntiva.IndexOf('\r') + 2);
+                                    descrizioneAggiuntiva = descrizioneAggiuntiva.Substring(descrizioneAggiuntiva.IndexOf('\r') + 2);
                             }
                         }
 
-                        if (!string.IsNullOrEmpty(rigaDocumento.DescrizioneAggiuntiva))
+                        if (!string.IsNullOrEmpty(descrizioneAggiuntiva))
                             PrintReceipt.Add(new XElement("printRecMessage",
                                 new XAttribute("operator", "1"),
-                                new XAttribute("message", rigaDocumento.DescrizioneAggiuntiva),
+                                new XAttribute("message", descrizioneAggiuntiva),
                                 new XAttribute("messageType", "4"),
                                 new XAttribute("index", "1")));
 
@@ -557,7 +558,6 @@ namespace NorriDor.FPEpson
                             else
                             {
                                 adjType = 3; //discount merchandise
-                                rigaDocumento.ImportoSconto *= -1;
                             }
 
                         }
@@ -571,13 +571,12 @@ namespace NorriDor.FPEpson
                             else
                             {
                                 adjType = 5; //discount merchandise
-                                rigaDocumento.ImportoSconto = rigaDocumento.ImportoSconto * -1;
                             }
                         }
                         PrintReceipt.Add(new XElement("printRecItemAdjustment",
                             new XAttribute("description", rigaDocumento.DescrizioneSconto),
                             new XAttribute("adjustmentType", adjType),
-                            new XAttribute("amount", GetImportoString((decimal)rigaDocumento.ImportoSconto))));
+                            new XAttribute("amount", GetImportoString((decimal)Math.Abs(rigaDocumento.ImportoSconto)))));
                     }
                 }
             }

@@ -228,24 +228,24 @@ namespace NorriDor.FPRCH
                     if (rigaF.PrezzoUnitario > 0)
                     {
                         RCHXmlExtensions.AddCmd(doc, string.Format("=R{0}/${1}/*{2}/({3})", rigaF.Reparto, GetImportoString((decimal)rigaF.PrezzoUnitario), rigaF.Quantita, rigaF.Descrizione));
-                        if (!string.IsNullOrEmpty(rigaF.DescrizioneAggiuntiva))
+                        var descrizioneAggiuntiva = rigaF.DescrizioneAggiuntiva;
+                        if (!string.IsNullOrEmpty(descrizioneAggiuntiva))
                         {
-                            while (rigaF.DescrizioneAggiuntiva.IndexOf('\r') >= 0)
+                            while (descrizioneAggiuntiva.IndexOf('\r') >= 0)
                             {
-                                var desc = rigaF.DescrizioneAggiuntiva.Substring(0, rigaF.DescrizioneAggiuntiva.IndexOf('\r'));
+                                var desc = descrizioneAggiuntiva.Substring(0, descrizioneAggiuntiva.IndexOf('\r'));
                                 RCHXmlExtensions.AddCmd(doc, "=\"/?A/(" + desc + ")");
                                 // Skips two characters past the '\r' because lines are split on a
                                 // "\r\n" pair. Each piece before a break becomes its own
-                                // additional-description line, and the loop rewrites
-                                // DescrizioneAggiuntiva on the caller's object as it goes.
-                                rigaF.DescrizioneAggiuntiva = rigaF.DescrizioneAggiuntiva.Substring(rigaF.DescrizioneAggiuntiva.IndexOf('\r') + 2);
+                                // additional-description line; the caller's row keeps its text.
+                                descrizioneAggiuntiva = descrizioneAggiuntiva.Substring(descrizioneAggiuntiva.IndexOf('\r') + 2);
                             }
                         }
                         // Whatever follows the last line break, or the whole text when there is no
                         // break, is printed as the final additional-description line.
-                        if (!string.IsNullOrEmpty(rigaF.DescrizioneAggiuntiva))
+                        if (!string.IsNullOrEmpty(descrizioneAggiuntiva))
                         {
-                            RCHXmlExtensions.AddCmd(doc, "=\"/?A/(" + rigaF.DescrizioneAggiuntiva + ")");
+                            RCHXmlExtensions.AddCmd(doc, "=\"/?A/(" + descrizioneAggiuntiva + ")");
                         }
                     }
                     if (rigaF.ImportoSconto != 0)
@@ -260,11 +260,9 @@ namespace NorriDor.FPRCH
                             }
                             else
                             {
-                                // The sign is flipped on the caller's row so the amount goes out
-                                // as a positive value, while U+ or V+ carries the direction.
-                                // Sending the same row twice would flip it back.
-                                rigaF.ImportoSconto *= -1;
-                                RCHXmlExtensions.AddCmd(doc, string.Format("=U+{0}/*{1}/${2}/({3})", rigaF.Reparto, rigaF.RepartoSconto, GetImportoString((decimal)rigaF.ImportoSconto), rigaF.DescrizioneSconto));
+                                // The amount goes out as a positive value, while U+ or V+ carries
+                                // the direction; the caller's row keeps its sign.
+                                RCHXmlExtensions.AddCmd(doc, string.Format("=U+{0}/*{1}/${2}/({3})", rigaF.Reparto, rigaF.RepartoSconto, GetImportoString((decimal)-rigaF.ImportoSconto), rigaF.DescrizioneSconto));
                             }
                         }
                         else
@@ -277,8 +275,7 @@ namespace NorriDor.FPRCH
                             }
                             else
                             {
-                                rigaF.ImportoSconto *= -1;
-                                RCHXmlExtensions.AddCmd(doc, "=V+/$" + GetImportoString((decimal)rigaF.ImportoSconto) + "/(" + rigaF.DescrizioneSconto + ")");
+                                RCHXmlExtensions.AddCmd(doc, "=V+/$" + GetImportoString((decimal)-rigaF.ImportoSconto) + "/(" + rigaF.DescrizioneSconto + ")");
                             }
                         }
                     }
