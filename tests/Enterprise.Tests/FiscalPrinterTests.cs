@@ -68,6 +68,13 @@ namespace Enterprise.Tests
                 Assert.True(ancora.Success, ancora.RispostaUtente + ancora.AddInfo);
                 Assert.Equal((decimal)totale, s.Giornale[2].Totale);
                 Assert.Contains("Valido dal 01/03", s.Giornale[2].Testo.Split('\n'));
+
+                // No header and no footer rows.
+                RigaNonFiscale[] testa = null, piede = null;
+                var sola = new[] { new RigaFiscale { Descrizione = "SKIPASS", PrezzoUnitario = 10, Quantita = 1, Reparto = 1 } };
+                var contanti = new[] { new RigaPagamento { TipoPagamento = 0, Importo = 10 } };
+                var senza = Cassa(tipo).EmettiDocumentoCommerciale(ref sola, ref testa, ref piede, null, ref contanti);
+                Assert.True(senza.Success, senza.RispostaUtente + senza.AddInfo);
             }
         }
 

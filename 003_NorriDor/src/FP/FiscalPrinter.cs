@@ -67,12 +67,12 @@ namespace NorriDor.FP
                     r.DescrizioneScontoSubtotale = r.DescrizioneScontoSubtotale.Pulisci();
                 }
 
-                foreach (var r in righeFooter)
+                foreach (var r in righeFooter ?? new RigaNonFiscale[0])
                 {
                     r.Testo = r.Testo.Pulisci();
                 }
 
-                foreach (RigaNonFiscale riga in righeHeader)
+                foreach (RigaNonFiscale riga in righeHeader ?? new RigaNonFiscale[0])
                 {
                     riga.Testo = riga.Testo.Pulisci();
                 }
@@ -90,7 +90,7 @@ namespace NorriDor.FP
                         stringa.WriteLine(DateTime.Now.ToString("G"));
 
                         stringa.WriteLine("***RIGHE HEADER***");
-                        foreach (var s in righeHeader)
+                        foreach (var s in righeHeader ?? new RigaNonFiscale[0])
                             stringa.WriteLine(JsonConvert.SerializeObject(s));
 
                         stringa.WriteLine("***RIGHE FISCALI***");
@@ -98,11 +98,11 @@ namespace NorriDor.FP
                             stringa.WriteLine(JsonConvert.SerializeObject(s));
 
                         stringa.WriteLine("***RIGHE FOOTER***");
-                        foreach (var s in righeFooter)
+                        foreach (var s in righeFooter ?? new RigaNonFiscale[0])
                             stringa.WriteLine(JsonConvert.SerializeObject(s));
 
                         stringa.WriteLine("***PAGAMENTI***");
-                        foreach (var s in pagamenti)
+                        foreach (var s in pagamenti ?? new RigaPagamento[0])
                             stringa.WriteLine(JsonConvert.SerializeObject(s));
 
                         stringa.WriteLine("************************END************************");
