@@ -182,8 +182,10 @@ namespace Enterprise.Tests
         {
             using (var s = Avvia(tipo))
             {
-                Assert.True(Cassa(tipo).Test().Success);
+                var r = Cassa(tipo).Test();
+                Assert.True(r.Success);
                 Assert.Contains(riga, s.Carta);
+                if (tipo == 2) Assert.Contains("<cmd>=o</cmd><cmd>=\"/(TEST DOCUMENTO GESTIONALE)</cmd><cmd>=o</cmd>", r.OriginalCommand);
             }
         }
 

@@ -130,11 +130,11 @@ namespace NorriDor.FPRCH
         public FP.FPResult TestPrinter(string printerAddress, string printerMatricola)
         {
             var doc = RCHXmlExtensions.CreateDocument();
-            RCHXmlExtensions.AddCmd(doc, "o");
+            RCHXmlExtensions.AddCmd(doc, "=o");
             // Prints one line in a non-fiscal document to check that the printer prints and
             // answers.
-            RCHXmlExtensions.AddCmd(doc, "/(TEST DOCUMENTO GESTIONALE");
-            RCHXmlExtensions.AddCmd(doc, "o");
+            RCHXmlExtensions.AddCmd(doc, "=\"/(TEST DOCUMENTO GESTIONALE)");
+            RCHXmlExtensions.AddCmd(doc, "=o");
             return this.SendCommand(printerAddress, doc);
         }
 
