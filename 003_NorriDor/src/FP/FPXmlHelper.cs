@@ -11,6 +11,7 @@ namespace NorriDor.FP
         public static XElement generaElementDisplayText(string op, string data)
         {
             return new XElement("displayText",
+                new XAttribute("operator", op),
                 new XAttribute("data", data));
         }
 
@@ -20,6 +21,7 @@ namespace NorriDor.FP
         public static XElement generaElementPrintNormal(string op, string font, string data)
         {
             return new XElement("printNormal",
+                new XAttribute("operator", op),
                 new XAttribute("font", font),
                 new XAttribute("data", data));
         }
