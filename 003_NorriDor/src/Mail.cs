@@ -34,10 +34,10 @@ namespace NorriDor
     public class Mail
     {
         /// <summary>
-        /// Static, so every Mail instance shares one result slot; two sends running at once in the
-        /// same process overwrite each other's status.
+        /// One result slot per Mail instance, so sends of different instances running at once keep
+        /// their own status.
         /// </summary>
-        static string _SendResult = "WAIT";
+        string _SendResult = "WAIT";
         private string SendResult
         {
             // The lock object is the current string, which changes on each set, so two threads may
