@@ -18,7 +18,7 @@ namespace Enterprise.Tests
     {
         static readonly EsendexServer Esendex;
         static readonly GatewayApiServer Gateway;
-        static readonly MapsServer Mappe;
+        static MapsServer Mappe;
         static readonly SmtpServer Smtp = new SmtpServer();
         static readonly string Cartella = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "messaggi-test")).FullName;
 
@@ -94,6 +94,11 @@ namespace Enterprise.Tests
             var maps = new NorriDor.Maps.Maps();
             Assert.Equal("60 km/1 hour 11 mins,94 km/1 hour 52 mins,", maps.GetMatrix("Bolzano" + Environment.NewLine + "Trento", "Cortina d'Ampezzo", "chiave"));
             Assert.Equal("ERROR", maps.GetMatrix("Bolzano" + Environment.NewLine + "Atlantide", "Trento", "chiave"));
+            // The service unreachable: ERROR, not an exception.
+            Mappe.Dispose();
+            try { Assert.Equal("ERROR", maps.GetMatrix("Bolzano", "Trento", "chiave")); }
+            finally { Mappe = new MapsServer(ConfigurationManager.AppSettings["GoogleMapsUrl"]); }
+            Assert.Equal("50 km/1 hour 0 mins,", maps.GetMatrix("Bolzano", "Trento", "chiave"));
         }
 
         [Fact]

@@ -33,10 +33,10 @@ namespace NorriDor.Maps
                 }
             }
 
-            joMaps = JObject.Parse(s);
-
             try
             {
+                // On a failed request s holds the error text, which does not parse: the answer is then "ERROR".
+                joMaps = JObject.Parse(s);
                 var result = "";
                 // Output has one "distance/duration," pair per origin and destination, in row
                 // order, for example "12 km/15 mins,3 km/6 mins,". An element without distance or
