@@ -1,6 +1,7 @@
 // Stand-in for the Google distance matrix API (json) as Maps.GetMatrix calls it: knows a few places by
-// their coordinates; each origin and destination pair gets the great-circle distance and the time at
-// 50 km/h, and a place it does not know gets an element with status NOT_FOUND and no distance.
+// their coordinates, also as the town after the last comma of an address; each origin and destination
+// pair gets the great-circle distance and the time at 50 km/h, and a place it does not know gets an
+// element with status NOT_FOUND and no distance.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -37,7 +38,7 @@ namespace StandIns
                 var elementi = new JArray();
                 foreach (var d in destinazioni)
                 {
-                    if (!Luoghi.TryGetValue(o.Trim(), out var a) || !Luoghi.TryGetValue(d.Trim(), out var b))
+                    if (!Trova(o, out var a) || !Trova(d, out var b))
                     {
                         elementi.Add(new JObject { ["status"] = "NOT_FOUND" });
                         continue;
@@ -62,7 +63,10 @@ namespace StandIns
             }.ToString();
         }
 
-        static string Nome(string luogo) => Luoghi.ContainsKey(luogo.Trim()) ? luogo.Trim() + ", Italia" : "";
+        static string Nome(string luogo) => Trova(luogo, out _) ? luogo.Trim() + ", Italia" : "";
+
+        /// <summary>A known place, named alone or as the town after the last comma ("Via Roma 1, Bolzano").</summary>
+        static bool Trova(string luogo, out double[] punto) => Luoghi.TryGetValue(luogo.Substring(luogo.LastIndexOf(',') + 1).Trim(), out punto);
 
         /// <summary>Great-circle distance in metres (haversine) between two latitude/longitude pairs.</summary>
         static double Distanza(double[] a, double[] b)

@@ -14,8 +14,8 @@ namespace NorriDor.Maps
         {
             // Each line of input becomes one place in a pipe-separated list, the form the distance
             // matrix API takes for several places.
-            string s1 = Uri.EscapeUriString(sources.Replace(Environment.NewLine, "|"));
-            string s2 = Uri.EscapeUriString(destinations.Replace(Environment.NewLine, "|"));
+            string s1 = Uri.EscapeDataString(sources.Replace(Environment.NewLine, "|"));
+            string s2 = Uri.EscapeDataString(destinations.Replace(Environment.NewLine, "|"));
             string s = "";
             JObject joMaps;
 
