@@ -93,7 +93,7 @@ namespace Enterprise.Tests
         {
             var maps = new NorriDor.Maps.Maps();
             Assert.Equal("60 km/1 hour 11 mins,94 km/1 hour 52 mins,", maps.GetMatrix("Bolzano" + Environment.NewLine + "Trento", "Cortina d'Ampezzo", "chiave"));
-            Assert.Equal("ERROR", maps.GetMatrix("Bolzano" + Environment.NewLine + "Atlantide", "Trento", "chiave"));
+            Assert.Equal("50 km/1 hour 0 mins,ERROR/ERROR,", maps.GetMatrix("Bolzano" + Environment.NewLine + "Atlantide", "Trento", "chiave"));
             Assert.Equal("75 km/1 hour 30 mins,", maps.GetMatrix("Hotel Posta & Spa, Bormio", "Bolzano", "chiave"));
             // The service unreachable: ERROR, not an exception.
             Mappe.Dispose();

@@ -40,14 +40,15 @@ namespace NorriDor.Maps
                 var result = "";
                 // Output has one "distance/duration," pair per origin and destination, in row
                 // order, for example "12 km/15 mins,3 km/6 mins,". An element without distance or
-                // duration gives "ERROR".
+                // duration (no route for that pair) gives "ERROR" in its place; an answer without
+                // rows gives "ERROR" for the whole.
                 foreach (JToken line1 in joMaps["rows"])
                 {
                     foreach (JToken element in line1["elements"])
                     {
-                        var s4 = (string)element["distance"]["text"];
+                        var s4 = (string)element["distance"]?["text"] ?? "ERROR";
                         result += s4 + "/";
-                        s4 = (string)element["duration"]["text"];
+                        s4 = (string)element["duration"]?["text"] ?? "ERROR";
                         result += s4 + ",";
                     }
                 }
