@@ -27,7 +27,7 @@ namespace NorriDor.Messaggi
 
         public string Invia(string Destinatari, string Messaggio)
         {
-            var _destinatari = Destinatari.Split(';').ToList();
+            var _destinatari = Destinatari.Split(';').Select(d => d.Trim()).ToList();
 
             //remove bad numbers
             for (int i = _destinatari.Count - 1; i >= 0; i--)
