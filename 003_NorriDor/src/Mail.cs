@@ -317,10 +317,10 @@ namespace NorriDor
                             break;
                     }
 
-                    // This is a synchronous send; on failure it throws before Dispose, and the
-                    // catch below returns the message.
-                    SmtpServer.Send(mail);
-                    mail.Dispose();
+                    // This is a synchronous send; on failure the message and the client are still
+                    // disposed, and the catch below returns the error.
+                    try { SmtpServer.Send(mail); }
+                    finally { mail.Dispose(); SmtpServer.Dispose(); }
                     result = "OK";
                 }
 
