@@ -217,6 +217,8 @@ namespace NorriDor
                         {
                             atta3.Dispose();
                         }
+                        // The message too, with the logo.
+                        mm.Dispose();
 
                         result = SendResult;
                     }
