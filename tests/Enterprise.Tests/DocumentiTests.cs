@@ -293,6 +293,7 @@ namespace Enterprise.Tests
         {
             CopiaFoglioDiStile();
 
+            Assert.Null(new flusso_ordinativi().Testata);
             var xml = new RENVONORManager().GeneraOrdine(Flusso(), P("ordine.xml"));
 
             var doc = XDocument.Load(P("ordine.xml"));

@@ -120,12 +120,12 @@ namespace NorriDor.RENVONOR {
         {
             get
             {
-                return (ctTestata_flusso)Items.FirstOrDefault(x => x.GetType() == typeof(ctTestata_flusso));
+                return (ctTestata_flusso)Items?.FirstOrDefault(x => x.GetType() == typeof(ctTestata_flusso));
             }
         }
         public void RimuoviTestata()
         {
-            var testata = (ctTestata_flusso)Items.FirstOrDefault(x => x.GetType() == typeof(ctTestata_flusso));
+            var testata = (ctTestata_flusso)Items?.FirstOrDefault(x => x.GetType() == typeof(ctTestata_flusso));
             if (testata == null) return;
             var idx = Array.IndexOf<object>(itemsField, testata);
             if (idx < 0) return;
