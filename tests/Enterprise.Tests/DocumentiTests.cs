@@ -308,14 +308,17 @@ namespace Enterprise.Tests
         public void GeneraOrdineOIL_TestataNellaRadiceESenzaClassificazione()
         {
             CopiaFoglioDiStile();
+            var flusso = Flusso();
+            flusso.Testata.riferimento_ente = "RIF-1";
 
-            var xml = new RENVONORManager().GeneraOrdineOIL(Flusso(), P("oil.xml"));
+            var xml = new RENVONORManager().GeneraOrdineOIL(flusso, P("oil.xml"));
 
             var doc = XDocument.Load(P("oil.xml"));
             Assert.Equal(doc.ToString(), XDocument.Parse(xml).ToString());
             Assert.Null(doc.Root.Element("testata_flusso"));
             Assert.Equal("FL-2024-1", doc.Root.Element("identificativo_flusso").Value);
-            Assert.Equal(new[] { "mandato", "reversale" }, doc.Root.Elements().Skip(7).Select(e => e.Name.LocalName));
+            Assert.Equal("RIF-1", doc.Root.Element("riferimento_ente")?.Value);
+            Assert.Equal(new[] { "mandato", "reversale" }, doc.Root.Elements().Skip(8).Select(e => e.Name.LocalName));
             Assert.Empty(doc.Descendants("classificazione"));
             VerificaStampa("oil");
         }

@@ -929,6 +929,7 @@ public decimal importo_versante {
 			wrap.codice_ente = flusso.Testata.codice_ente;
 			wrap.descrizione_ente = flusso.Testata.descrizione_ente;
 			wrap.codice_ente_BT = flusso.Testata.codice_ente_BT;
+			wrap.riferimento_ente = flusso.Testata.riferimento_ente;
 			wrap.esercizio = flusso.Testata.esercizio;
 
 			wrap.Items = flusso.Items.ToList().Where(i =>i.GetType()!=typeof(ctTestata_flusso)).ToArray();
