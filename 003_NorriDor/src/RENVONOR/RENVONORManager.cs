@@ -975,7 +975,7 @@ public decimal importo_versante {
 					{
 						ordinativi324 = File.ReadAllText(Path.Combine(Path.GetDirectoryName(percorsoFile), "ORDINATIVI_3.05.XSLT"));
 					}
-					catch (Exception) { }
+					catch (Exception e) { return "ERROR (" + e.Message + ")"; }
 					var myXslTrans = new System.Xml.Xsl.XslCompiledTransform();
 					using (var style = System.Xml.XmlReader.Create(new StringReader(ordinativi324)))
 					{
@@ -1034,7 +1034,7 @@ public decimal importo_versante {
 					{
 						ordinativi3_05 = File.ReadAllText(Path.Combine(Path.GetDirectoryName(percorsoFile), "ORDINATIVI_3.05.XSLT"));
 					}
-					catch (Exception) { }
+					catch (Exception e) { return "ERROR (" + e.Message + ")"; }
 					var myXslTrans = new System.Xml.Xsl.XslCompiledTransform();
 					using (var style = System.Xml.XmlReader.Create(new StringReader(ordinativi3_05)))
 					{
