@@ -115,7 +115,7 @@ namespace NorriDor.FatturaElettronica
                         element.InnerText = v.ToString(numFormat, cInvariant);
                     }
 
-                    xpathString = "//PesoLordo | //PesoNetto | //RiferimentoNumero | //Arrotondamento";
+                    xpathString = "//PesoLordo | //PesoNetto | //RiferimentoNumero";
                     numFormat = "#0.";
                     for (int i = 0; i < decPeso; i++)
                         numFormat += "0";
@@ -126,7 +126,7 @@ namespace NorriDor.FatturaElettronica
                         element.InnerText = v.ToString(numFormat, cInvariant);
                     }
 
-                    xpathString = "//PrezzoUnitario | //PrezzoTotale | //Arrotondamento";
+                    xpathString = "//PrezzoUnitario | //PrezzoTotale";
                     numFormat = "#0.";
                     for (int i = 0; i < decPrezzi; i++)
                         numFormat += "0";
@@ -148,7 +148,7 @@ namespace NorriDor.FatturaElettronica
                         element.InnerText = v.ToString(numFormat, cInvariant);
                     }
 
-                    xpathString = "//ImportoTotaleDocumento | //Arrotondamento | //ImportoRitenuta | //ImportoBollo | //ImportoContributoCassa | //ImponibileCassa | //Importo | //CapitaleSociale | //ImportoPagamento | //ScontoPagamentoAnticipato | //PenalitaPagamentiRitardati |//SpeseAccessorie | //ImponibileImporto | //Imposta";
+                    xpathString = "//ImportoTotaleDocumento | //DatiGeneraliDocumento/Arrotondamento | //ImportoRitenuta | //ImportoBollo | //ImportoContributoCassa | //ImponibileCassa | //Importo | //CapitaleSociale | //ImportoPagamento | //ScontoPagamentoAnticipato | //PenalitaPagamentiRitardati |//SpeseAccessorie | //ImponibileImporto | //Imposta";
 
                     foreach (System.Xml.XmlNode element in doc.SelectNodes(xpathString))
                     {
