@@ -1705,7 +1705,9 @@ namespace NorriDor.FatturaElettronica
                 oDoc.Load(memoryStream);
             }
             string percorsoFile = System.IO.Path.GetDirectoryName(fileP7M) + @"\" +
-                                    System.IO.Path.GetFileNameWithoutExtension(fileP7M) + ".xml";
+                                    System.IO.Path.GetFileNameWithoutExtension(fileP7M);
+            if (!percorsoFile.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
+                percorsoFile += ".xml";
             oDoc.Save(percorsoFile);
         }
 
