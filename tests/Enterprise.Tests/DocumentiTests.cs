@@ -378,7 +378,7 @@ namespace Enterprise.Tests
             Assert.Throws<IndexOutOfRangeException>(() => firma.SalvaPDF(P("app"), 42, P("out")));
             ZipFirme("firme_31.zip", "31_firma.pdf");
             Assert.Throws<IndexOutOfRangeException>(() => firma.SalvaPDF(P("app"), 3, P("out")));
-            firma.SalvaPDF(P("app"), 5, P("out"));
+            Assert.Throws<ArgumentOutOfRangeException>(() => firma.SalvaPDF(P("app"), 5, P("out")));
             Assert.False(firma.VisualizzaPDF(P("app") + Path.DirectorySeparatorChar, 42));
 
             Assert.Empty(Directory.GetFiles(P("out")));

@@ -65,8 +65,8 @@ namespace NorriDor.Wacom
                     {
                         byte[] buffer = new byte[4096];
                         // The entry name is cut at its first underscore, so "123_firma.pdf"
-                        // becomes "123.pdf". A name with no underscore throws, and the catch below
-                        // ends extraction silently.
+                        // becomes "123.pdf". A name with no underscore throws, which ends extraction
+                        // and reaches the caller (VisualizzaPDF turns it into false).
                         string fileName2 = fileName.Substring(0, fileName.IndexOf("_")) + ".pdf";
                         string destPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(baseDir, fileName2));
                         // Skips entries whose resolved path falls outside baseDir.
@@ -84,7 +84,7 @@ namespace NorriDor.Wacom
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
