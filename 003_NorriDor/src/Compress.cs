@@ -35,26 +35,27 @@ namespace NorriDor
 
         public void CompressFile(string path)
         {
-            FileStream sourceFile = File.OpenRead(path);
-            FileStream destinationFile = File.Create(path + ".gz");
-
-            // The whole source file is read into one array, so memory use equals file size and
-            // files over 2 GB cannot be handled.
-            byte[] buffer = new byte[sourceFile.Length];
-            sourceFile.Read(buffer, 0, buffer.Length);
-
-            using (GZipStream output = new GZipStream(destinationFile,
-                CompressionMode.Compress))
+            using (FileStream sourceFile = File.OpenRead(path))
+            using (FileStream destinationFile = File.Create(path + ".gz"))
             {
-                Console.WriteLine("Compressing {0} to {1}.", sourceFile.Name,
-                    destinationFile.Name, false);
+                // The whole source file is read into one array, so memory use equals file size and
+                // files over 2 GB cannot be handled.
+                byte[] buffer = new byte[sourceFile.Length];
+                sourceFile.Read(buffer, 0, buffer.Length);
 
-                output.Write(buffer, 0, buffer.Length);
+                using (GZipStream output = new GZipStream(destinationFile,
+                    CompressionMode.Compress))
+                {
+                    Console.WriteLine("Compressing {0} to {1}.", sourceFile.Name,
+                        destinationFile.Name, false);
+
+                    output.Write(buffer, 0, buffer.Length);
+                }
+
+                // Close the files.
+                sourceFile.Close();
+                destinationFile.Close();
             }
-
-            // Close the files.
-            sourceFile.Close();
-            destinationFile.Close();
         }
 
         public void UncompressFile(string path)
@@ -67,6 +68,7 @@ namespace NorriDor
             // Decompression streams in 4096-byte chunks until Read returns 0, so output size does
             // not bound memory.
             byte[] buffer = new byte[4096];
+            using (fileToDecompress)
             using (Stream decompressionStream = new GZipStream(fs, CompressionMode.Decompress))
             {
                 int numRead;
