@@ -138,17 +138,16 @@ namespace Enterprise.Tests
         {
             int chiusa;
             using (var s = new SmtpServer()) chiusa = s.Porta;
+            Func<string, int, Task<string>> invia = (server, porta) => Task.Run(() => new NorriDor.Mail().InviaMail(server, porta, false, false, "", "",
+                "negozio@example.com", "Negozio", "cliente@example.com", "Prova", "<p>Prova</p>", "", "", "", "", 0, 0, usaTLS));
             foreach (var (server, porta) in new[] { ("nessuno.invalid", Smtp.Porta), ("127.0.0.1", chiusa) })
             {
-                var invio = Task.Run(() => new NorriDor.Mail().InviaMail(server, porta, false, false, "", "", "negozio@example.com", "Negozio", "cliente@example.com", "Prova",
-                    "<p>Prova</p>", "", "", "", "", 0, 0, usaTLS));
+                var invio = invia(server, porta);
                 Assert.True(invio.Wait(TimeSpan.FromSeconds(30)), "InviaMail non torna");
                 Assert.DoesNotContain(invio.Result, new[] { "OK", "WAIT", "" });
             }
             // Two Mail objects sending at once each get their own result.
-            Func<int, Task<string>> invia = p => Task.Run(() => new NorriDor.Mail().InviaMail("127.0.0.1", p, false, false, "", "", "negozio@example.com", "Negozio", "cliente@example.com", "Prova",
-                "<p>Prova</p>", "", "", "", "", 0, 0, usaTLS));
-            var (errata, giusta) = (invia(chiusa), invia(Smtp.Porta));
+            var (errata, giusta) = (invia("127.0.0.1", chiusa), invia("127.0.0.1", Smtp.Porta));
             Assert.True(Task.WaitAll(new[] { errata, giusta }, TimeSpan.FromSeconds(30)), "InviaMail non torna");
             Assert.Equal("OK", giusta.Result);
             Assert.DoesNotContain(errata.Result, new[] { "OK", "WAIT", "" });
